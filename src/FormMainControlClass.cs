@@ -144,8 +144,8 @@ namespace AVG_GraphDesign
 
         /// <summary>
         /// Last text each box accepted, restored when an edit fails to parse or breaks a range.
-        /// InitializeComponent sets Text before attaching the TextChanged handlers. Until the first
-        /// accepted edit these are therefore null, and a restore leaves the box empty.
+        /// InitializeComponent sets Text before attaching the TextChanged handlers, so the
+        /// constructor takes the start texts.
         /// </summary>
         private string LastValidTextXFrom;
         private string LastValidTextXTo;
@@ -175,6 +175,22 @@ namespace AVG_GraphDesign
         public FormMainControlClass(AVG_GraphDesign_Model argModel)
         {
             InitializeComponent();
+            LastValidTextXFrom = textBoxXFrom.Text;
+            LastValidTextXTo = textBoxXTo.Text;
+            LastValidTextXKrok = textBoxXKrok.Text;
+            LastValidRotAngle = textBoxRotAngle.Text;
+            LastValidRotX = textBoxRotX.Text;
+            LastValidRotY = textBoxRotY.Text;
+            LastValidRotZ = textBoxRotZ.Text;
+            LastValidScaleX = textBoxScaleX.Text;
+            LastValidScaleY = textBoxScaleY.Text;
+            LastValidScaleZ = textBoxScaleZ.Text;
+            LastValidTransX = textBoxTransX.Text;
+            LastValidTransY = textBoxTransY.Text;
+            LastValidTransZ = textBoxTransZ.Text;
+            LastValidTextYFrom = textBoxYFrom.Text;
+            LastValidTextYTo = textBoxYTo.Text;
+            LastValidTextYKrok = textBoxYKrok.Text;
 
             OGL_Model = argModel;
         }
