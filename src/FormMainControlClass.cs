@@ -1239,9 +1239,10 @@ namespace AVG_GraphDesign
         {
             ThisApplicationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 
-            if (ThisApplicationPath.StartsWith(@"file:\"))
+            // Windows gives "file:\C:\...", Mono "file:/...".
+            if (ThisApplicationPath.StartsWith("file:"))
             {
-                ThisApplicationPath = ThisApplicationPath.Substring(6);
+                ThisApplicationPath = ThisApplicationPath.Substring(5).TrimStart('\\');
                 // The default simulator path is set only when that prefix was found. Otherwise the
                 // text from InitializeComponent stays.
                 this.textBoxSimulatorPath.Text = ThisApplicationPath + @"\Simulator.exe";
