@@ -1,0 +1,115 @@
+namespace AVG_GraphDesign.Tests
+{
+    using System;
+    using System.Data;
+    using System.IO;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>The jobs of the "Návrh grafu" tab and the model text of "Načítanie grafu".</summary>
+    public class GraphTests : PanelTest
+    {
+        private DataTable Hrany
+        {
+            get { return Panel.dataSetEdges.Tables[0]; }
+        }
+
+        private string[] Vrcholy()
+        {
+            return Panel.dataSetObjekty1.Objekty.Rows.Cast<DataRow>().Select(r => r["Id"] + " " + r["Z"]).ToArray();
+        }
+
+        private string[] Matica()
+        {
+            return Hrany.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+        }
+
+        [Fact]
+        public void SavedGraphOpensAgainWithTheSameVerticesAndTicks()
+        {
+            KlikVoView(1, 1);
+            KlikVoView(4, 1);
+            KlikVoView(1, 5);
+            Hrany.Rows[0]["V2"] = true;
+            Hrany.Rows[2]["V1"] = true;
+            string[] vrcholy = Vrcholy();
+            string[] matica = Matica();
+
+            string priečinok = Path.Combine(Path.GetTempPath(), "AVG_GraphDesign_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(priečinok);
+            string graf = Path.Combine(priečinok, "graf.xml");
+            Odpovedz(d => Súbor(d, graf, "Save"), () => Klik("buttonSaveGraph"));
+            Assert.True(File.Exists(graf + ".edg"));
+
+            KlikVoView(6, 6);
+            Odpovedz(d => Súbor(d, graf, "Open"), () => Klik("buttonOpenGraph"));
+
+            Assert.Equal(vrcholy, Vrcholy());
+            Assert.Equal(matica, Matica());
+            Assert.Equal(new[] { "Vrcholy", "V1", "V2", "V3" }, Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(s => s.MappingName));
+            Assert.IsType<DataGridBoolColumn>(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles[1]);
+            Assert.All(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>(), s => Assert.NotNull(s.PropertyDescriptor));
+            Directory.Delete(priečinok, true);
+        }
+
+        [Fact]
+        public void DeletingAVertexRemovesItsEdgeRowAndColumn()
+        {
+            KlikVoView(1, 1);
+            KlikVoView(2, 2);
+            KlikVoView(3, 3);
+            Hrany.Rows[2]["V1"] = true;
+
+            Pole<DataView>("dataViewObjekty")[1].Delete();
+
+            Assert.Equal(new[] { "V1 False False", "V3 True False" }, Matica());
+            Assert.Equal(new[] { "Vrcholy", "V1", "V3" }, Hrany.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(3, Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Count);
+        }
+
+        [Fact]
+        public void LoadGraphWritesVerticesAndEachUndirectedEdgeOnce()
+        {
+            KlikVoView(1, 1);
+            KlikVoView(4, 1);
+            KlikVoView(1, 5);
+            Hrany.Rows[0]["V2"] = true;
+            Hrany.Rows[2]["V1"] = true;
+
+            Klik("buttonLoadGraph");
+
+            Assert.Equal("3\r\n1 100 700\r\n2 400 700\r\n3 100 300\r\n", Pole<TextBox>("textBoxModelVrcholy").Text);
+            Assert.Equal("2\r\n0 300 2 4 1 2\r\n1 400 3 3 1 1\r\n", Pole<TextBox>("textBoxModelHrany").Text);
+            Assert.Equal(true, Hrany.Rows[1]["V1"]);
+            Assert.Equal(true, Hrany.Rows[0]["V3"]);
+        }
+
+        [Fact]
+        public void WeightsAreTheDistanceTimes100AndTheNearestSide()
+        {
+            Assert.Equal(500, Panel.CountWeight("0;0;0", "3;4;0"));
+            Assert.Equal(33, Panel.CountWeight("0;0;0", "0;0;0.339"));
+            Assert.Equal(100, Panel.CountWeightMin("0;0;0", "3;0;0", "2;0;0"));
+            Assert.Equal(2, Panel.CountWeightMin4("0;0;0", "3;0;0"));
+            Assert.Equal(3, Panel.CountWeightMin4("0;0;0", "0;-3;0"));
+        }
+
+        [Fact]
+        public void ColourButtonTakesTheColourChosenInTheDialog()
+        {
+            System.Drawing.Color zvolená = System.Drawing.Color.Empty;
+            Odpovedz(d =>
+            {
+                Control základné = d.Controls.Cast<Control>().First(c => c.GetType().Name == "BaseColorControl");
+                Vyvolaj(základné.Controls[1], "OnClick", EventArgs.Empty);
+                Func<string, int> zložka = meno => int.Parse(PriNázve<TextBox>(d, meno).Text);
+                zvolená = System.Drawing.Color.FromArgb(zložka("Red:"), zložka("Green:"), zložka("Blue:"));
+                d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }, () => Klik("buttonColor"));
+
+            Assert.NotEqual(System.Drawing.Color.Yellow.ToArgb(), zvolená.ToArgb());
+            Assert.Equal(zvolená.ToArgb(), Panel.buttonColor.BackColor.ToArgb());
+        }
+    }
+}
