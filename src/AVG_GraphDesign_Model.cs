@@ -6,6 +6,7 @@ namespace AVG_GraphDesign
 {
     using System;
     using System.Data;
+    using System.Linq;
     using System.Windows.Forms;
 
     /// <summary>
@@ -91,6 +92,13 @@ namespace AVG_GraphDesign
 
             AVG_GraphDesign_Model_MouseMove(sender, e);
 
+            // Under Mono a bound DataGrid whose empty list gets its first row takes no more clicks,
+            // so the panel's grids are unbound while the vertex is added.
+            System.Windows.Forms.DataGrid[] gridy = FormControl.tabControl1.TabPages[0].Controls.OfType<System.Windows.Forms.DataGrid>().ToArray();
+            object[] zdroje = Array.ConvertAll(gridy, grid => grid.DataSource);
+            foreach (System.Windows.Forms.DataGrid grid in gridy)
+                grid.DataSource = null;
+
             DataTable objekty = FormControl.dataSetObjekty1.Objekty;
             object maxId = objekty.Compute("Max(Id)", "");
             int id = (maxId == DBNull.Value) ? 1 : (int)maxId + 1;
@@ -113,6 +121,9 @@ namespace AVG_GraphDesign
             DataRow riadok = hrany.NewRow();
             riadok["Vrcholy"] = stĺpec.ColumnName;
             hrany.Rows.Add(riadok);
+
+            for (int i = 0; i < gridy.Length; i++)
+                gridy[i].DataSource = zdroje[i];
         }
 
         /// <summary>
