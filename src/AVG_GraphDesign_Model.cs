@@ -104,19 +104,18 @@ namespace AVG_GraphDesign
             int id = (maxId == DBNull.Value) ? 1 : (int)maxId + 1;
             objekty.Rows.Add(id, FormControl.textBoxCursorCoordX.Text + ";" + FormControl.textBoxCursorCoordY.Text + ";" + FormControl.textBoxCursorCoordZ.Text);
 
-            // The grid binds a column style when the column comes, so the style goes first.
+            DataTable hrany = FormControl.dataSetEdges.Tables[0];
             DataColumn stĺpec = new DataColumn("V" + id, typeof(bool));
+            stĺpec.DefaultValue = false;
+            stĺpec.AllowDBNull = false;
+            hrany.Columns.Add(stĺpec);
+
             System.Windows.Forms.DataGridBoolColumn dgb1 = new System.Windows.Forms.DataGridBoolColumn();
             dgb1.AllowNull = false;
             dgb1.HeaderText = stĺpec.ColumnName;
             dgb1.MappingName = stĺpec.ColumnName;
             dgb1.Width = 35;
             FormControl.dataGridDefEdges.TableStyles[0].GridColumnStyles.Add(dgb1);
-
-            DataTable hrany = FormControl.dataSetEdges.Tables[0];
-            stĺpec.DefaultValue = false;
-            stĺpec.AllowDBNull = false;
-            hrany.Columns.Add(stĺpec);
 
             DataRow riadok = hrany.NewRow();
             riadok["Vrcholy"] = stĺpec.ColumnName;
