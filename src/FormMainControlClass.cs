@@ -2312,6 +2312,10 @@ namespace AVG_GraphDesign
                     // priprav si meno pre druhý súbor zo vstupného názvu 1.súboru                   
                     string sFE3 = openFileDialog1.FileName + ".edg";
 
+                    // Under Mono a bound DataGrid whose empty list gets its first row takes no more
+                    // clicks, so both grids are unbound while the graph is read.
+                    dataGridObjekty.DataSource = null;
+                    dataGridDefEdges.DataSource = null;
                     dataSetObjekty1.Clear();
                     dataSetEdges.Clear();
 
@@ -2370,6 +2374,8 @@ namespace AVG_GraphDesign
                     // Rebinding comes last, after the styles exist. The style applies only if the
                     // loaded table is named "TableEdges".
                     dataViewEdges.Table = dataSetEdges.Tables[0];
+                    dataGridObjekty.DataSource = dataViewObjekty;
+                    dataGridDefEdges.DataSource = dataViewEdges;
                 }
             }          
         }

@@ -50,6 +50,7 @@ namespace AVG_GraphDesign.Tests
             Assert.Equal(new[] { "Vrcholy", "V1", "V2", "V3" }, Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(s => s.MappingName));
             Assert.IsType<DataGridBoolColumn>(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles[1]);
             Assert.All(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>(), s => Assert.NotNull(s.PropertyDescriptor));
+            GridyPrijímajúKlik();
             Directory.Delete(priečinok, true);
         }
 

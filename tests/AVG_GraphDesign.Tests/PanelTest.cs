@@ -43,6 +43,16 @@ namespace AVG_GraphDesign.Tests
             typeof(Control).GetMethod(udalosť, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
 
+        /// <summary>Both grids of the panel still move their current cell, as a click does.</summary>
+        protected void GridyPrijímajúKlik()
+        {
+            foreach (DataGrid grid in new[] { Pole<DataGrid>("dataGridObjekty"), Panel.dataGridDefEdges })
+            {
+                grid.CurrentCell = new DataGridCell(1, 1);
+                Xunit.Assert.Equal(new DataGridCell(1, 1), grid.CurrentCell);
+            }
+        }
+
         /// <summary>Clicks the panel's button of that name.</summary>
         protected void Klik(string tlačidlo)
         {

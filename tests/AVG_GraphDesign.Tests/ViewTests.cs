@@ -21,11 +21,7 @@ namespace AVG_GraphDesign.Tests
             Assert.Equal(new[] { "V1 False False", "V2 False False" }, hrany.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
             Assert.IsType<DataGridBoolColumn>(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles["V2"]);
             Assert.All(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>(), s => Assert.NotNull(s.PropertyDescriptor));
-            foreach (DataGrid grid in new[] { Pole<DataGrid>("dataGridObjekty"), Panel.dataGridDefEdges })
-            {
-                grid.CurrentCell = new DataGridCell(1, 1);
-                Assert.Equal(new DataGridCell(1, 1), grid.CurrentCell);
-            }
+            GridyPrijímajúKlik();
 
             Panel.checkBoxDraw25D.Checked = false;
             KlikVoView(5, 6);
