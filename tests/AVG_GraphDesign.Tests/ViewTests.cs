@@ -30,6 +30,16 @@ namespace AVG_GraphDesign.Tests
         }
 
         [Fact]
+        public void ViewLeavesAClosedPanelAlone()
+        {
+            Panel.Close();
+            Assert.Null(Model.FormControl);
+
+            KlikVoView(1, 1);
+            Assert.Equal(0, Panel.dataSetObjekty1.Objekty.Rows.Count);
+        }
+
+        [Fact]
         public void CursorFollowsTheRangesRoundedToTheirSteps()
         {
             Panel.textBoxXFrom.Text = "-2";
