@@ -25,14 +25,23 @@ namespace AVG_GraphDesign.Tests
             return Hrany.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
         }
 
-        [Fact]
-        public void SavedGraphOpensAgainWithTheSameVerticesAndTicks()
+        /// <summary>
+        /// Clicks the vertices 1 (1,1), 2 (4,1) and 3 (1,5) into the view and ticks the edges 1-2
+        /// and 3-1, each in one direction.
+        /// </summary>
+        private void NakresliGraf()
         {
             KlikVoView(1, 1);
             KlikVoView(4, 1);
             KlikVoView(1, 5);
             Hrany.Rows[0]["V2"] = true;
             Hrany.Rows[2]["V1"] = true;
+        }
+
+        [Fact]
+        public void SavedGraphOpensAgainWithTheSameVerticesAndTicks()
+        {
+            NakresliGraf();
             string[] vrcholy = Vrcholy();
             string[] matica = Matica();
 
@@ -72,11 +81,7 @@ namespace AVG_GraphDesign.Tests
         [Fact]
         public void LoadGraphWritesVerticesAndEachUndirectedEdgeOnce()
         {
-            KlikVoView(1, 1);
-            KlikVoView(4, 1);
-            KlikVoView(1, 5);
-            Hrany.Rows[0]["V2"] = true;
-            Hrany.Rows[2]["V1"] = true;
+            NakresliGraf();
 
             Klik("buttonLoadGraph");
 
