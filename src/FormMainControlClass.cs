@@ -2416,10 +2416,14 @@ namespace AVG_GraphDesign
                 // Same monitor that buttonOpenGraph_Click holds while it rebuilds dataSetEdges.
                 lock (this)
                 {
+                    // Under Mono the edge grid paints with its old column count after a column
+                    // goes from its bound table, so it is unbound while the vertex is removed.
+                    dataGridDefEdges.DataSource = null;
                     // Zmaž matici susednosti v dataSetEdges
                     dataSetEdges.Tables[0].Rows[index].Delete();
                     dataSetEdges.Tables[0].Columns.RemoveAt(index+1);
                     dataGridDefEdges.TableStyles[0].GridColumnStyles.RemoveAt(index+1);
+                    dataGridDefEdges.DataSource = dataViewEdges;
                 }
             }
         }

@@ -38,6 +38,26 @@ namespace AVG_GraphDesign.Tests
             Hrany.Rows[2]["V1"] = true;
         }
 
+        /// <summary>
+        /// The adjacency matrix as the edge grid paints it, row by row as Matica gives the table:
+        /// a tick-box cell counts as ticked when its tick's black pixels are drawn.
+        /// </summary>
+        private string[] NakreslenáMatica()
+        {
+            DataGrid grid = Panel.dataGridDefEdges;
+            using (System.Drawing.Bitmap obraz = new System.Drawing.Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(obraz, new System.Drawing.Rectangle(System.Drawing.Point.Empty, grid.Size));
+                Func<int, int, bool> zaškrtnutá = (riadok, stĺpec) =>
+                {
+                    System.Drawing.Rectangle r = grid.GetCellBounds(riadok, stĺpec);
+                    return Enumerable.Range(0, r.Width * r.Height).Any(i => obraz.GetPixel(r.X + i % r.Width, r.Y + i / r.Width).ToArgb() == System.Drawing.Color.Black.ToArgb());
+                };
+                return Enumerable.Range(0, Hrany.Rows.Count).Select(riadok => Hrany.Rows[riadok]["Vrcholy"] + " " +
+                    string.Join(" ", Enumerable.Range(1, Hrany.Columns.Count - 1).Select(stĺpec => zaškrtnutá(riadok, stĺpec)))).ToArray();
+            }
+        }
+
         [Fact]
         public void SavedGraphOpensAgainWithTheSameVerticesAndTicks()
         {
@@ -72,6 +92,7 @@ namespace AVG_GraphDesign.Tests
             Hrany.Rows[2]["V1"] = true;
 
             Pole<DataView>("dataViewObjekty")[1].Delete();
+            Assert.Equal(Matica(), NakreslenáMatica());
 
             Assert.Equal(new[] { "V1 False False", "V3 True False" }, Matica());
             Assert.Equal(new[] { "Vrcholy", "V1", "V3" }, Hrany.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
