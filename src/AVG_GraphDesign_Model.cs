@@ -116,6 +116,9 @@ namespace AVG_GraphDesign
             dgb1.MappingName = stĺpec.ColumnName;
             dgb1.Width = 35;
             FormControl.dataGridDefEdges.TableStyles[0].GridColumnStyles.Add(dgb1);
+            // Under Mono a new tick-box column draws row 0 as if it were editing it, unticked,
+            // until an edit of it ends; this ends one.
+            FormControl.dataGridDefEdges.EndEdit(dgb1, 0, true);
 
             DataRow riadok = hrany.NewRow();
             riadok["Vrcholy"] = stĺpec.ColumnName;

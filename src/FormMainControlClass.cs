@@ -2350,6 +2350,9 @@ namespace AVG_GraphDesign
 
                             // 2.Pridaj 
                             dataGridDefEdges.TableStyles[0].GridColumnStyles.Add(dgb1);
+                            // Under Mono a new tick-box column draws row 0 as if it were
+                            // editing it, unticked, until an edit of it ends; this ends one.
+                            dataGridDefEdges.EndEdit(dgb1, 0, true);
                         }
                         else
                         {

@@ -38,6 +38,22 @@ namespace AVG_GraphDesign.Tests
             Hrany.Rows[2]["V1"] = true;
         }
 
+        /// <summary>Saves the graph into a new folder and returns the path of its file.</summary>
+        private string UložGraf()
+        {
+            string priečinok = Path.Combine(Path.GetTempPath(), "AVG_GraphDesign_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(priečinok);
+            string graf = Path.Combine(priečinok, "graf.xml");
+            Odpovedz(d => Súbor(d, graf, "Save"), () => Klik("buttonSaveGraph"));
+            Assert.True(File.Exists(graf + ".edg"));
+            return graf;
+        }
+
+        private void OtvorGraf(string graf)
+        {
+            Odpovedz(d => Súbor(d, graf, "Open"), () => Klik("buttonOpenGraph"));
+        }
+
         /// <summary>
         /// The adjacency matrix as the edge grid paints it, row by row as Matica gives the table:
         /// a tick-box cell counts as ticked when its tick's black pixels are drawn.
@@ -65,14 +81,9 @@ namespace AVG_GraphDesign.Tests
             string[] vrcholy = Vrcholy();
             string[] matica = Matica();
 
-            string priečinok = Path.Combine(Path.GetTempPath(), "AVG_GraphDesign_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(priečinok);
-            string graf = Path.Combine(priečinok, "graf.xml");
-            Odpovedz(d => Súbor(d, graf, "Save"), () => Klik("buttonSaveGraph"));
-            Assert.True(File.Exists(graf + ".edg"));
-
+            string graf = UložGraf();
             KlikVoView(6, 6);
-            Odpovedz(d => Súbor(d, graf, "Open"), () => Klik("buttonOpenGraph"));
+            OtvorGraf(graf);
 
             Assert.Equal(vrcholy, Vrcholy());
             Assert.Equal(matica, Matica());
@@ -80,7 +91,7 @@ namespace AVG_GraphDesign.Tests
             Assert.IsType<DataGridBoolColumn>(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles[1]);
             Assert.All(Panel.dataGridDefEdges.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>(), s => Assert.NotNull(s.PropertyDescriptor));
             GridyPrijímajúKlik();
-            Directory.Delete(priečinok, true);
+            Directory.Delete(Path.GetDirectoryName(graf), true);
         }
 
         [Fact]
@@ -110,6 +121,19 @@ namespace AVG_GraphDesign.Tests
             Assert.Equal("2\r\n0 300 2 4 1 2\r\n1 400 3 3 1 1\r\n", Pole<TextBox>("textBoxModelHrany").Text);
             Assert.Equal(true, Hrany.Rows[1]["V1"]);
             Assert.Equal(true, Hrany.Rows[0]["V3"]);
+        }
+
+        [Fact]
+        public void EdgeGridPaintsItsTicksAfterLoadGraphAndOpenGraph()
+        {
+            NakresliGraf();
+            Klik("buttonLoadGraph");
+            Assert.Equal(new[] { "V1 False True True", "V2 True False False", "V3 True False False" }, NakreslenáMatica());
+
+            string graf = UložGraf();
+            OtvorGraf(graf);
+            Assert.Equal(Matica(), NakreslenáMatica());
+            Directory.Delete(Path.GetDirectoryName(graf), true);
         }
 
         [Fact]
