@@ -2403,7 +2403,8 @@ namespace AVG_GraphDesign
 
         /// <summary>
         /// Keeps the adjacency matrix square when a vertex row is deleted. The edge row at the same
-        /// index is removed, along with column index+1 and its grid style (column 0 is "Vrcholy").
+        /// index, counted after the vertices from Objekty.xml, is removed, along with column index+1
+        /// and its grid style (column 0 is "Vrcholy"). A vertex from Objekty.xml has none to remove.
         /// This relies on the vertex view order matching the edge row order. A sort or filter on
         /// dataViewObjekty would remove the wrong vertex. DataTable.Clear raises Reset rather than
         /// ItemDeleted, so clearing in buttonOpenGraph_Click does not come through here.
@@ -2414,9 +2415,11 @@ namespace AVG_GraphDesign
             if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemDeleted)
             {
                 // zja ktorý index sme zmazali...
-                int index = e.NewIndex;                              
+                // Vertices read from Objekty.xml at the start stand first and have no edge row.
+                int index = e.NewIndex - (dataViewObjekty.Count + 1 - dataSetEdges.Tables[0].Rows.Count);
 
                 // Same monitor that buttonOpenGraph_Click holds while it rebuilds dataSetEdges.
+                if (index >= 0)
                 lock (this)
                 {
                     // Under Mono the edge grid paints with its old column count after a column

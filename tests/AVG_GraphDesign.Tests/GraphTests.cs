@@ -111,6 +111,28 @@ namespace AVG_GraphDesign.Tests
         }
 
         [Fact]
+        public void DeletingVerticesReadFromObjektyXmlKeepsTheMatrixOfTheOthers()
+        {
+            string objekty = Path.Combine(Pole<string>("ThisApplicationPath"), "Objekty.xml");
+            AVG_GraphDesign_Graph.DataSetObjekty uložené = new AVG_GraphDesign_Graph.DataSetObjekty();
+            uložené.Objekty.Rows.Add(1, "1;1;0");
+            uložené.Objekty.Rows.Add(2, "4;1;0");
+            uložené.WriteXml(objekty);
+            Dispose();
+            try { Spusti(); }
+            finally { File.Delete(objekty); }
+            KlikVoView(1, 5);
+            Hrany.Rows[0]["V3"] = true;
+
+            Pole<DataView>("dataViewObjekty")[1].Delete();
+            Pole<DataView>("dataViewObjekty")[0].Delete();
+
+            Assert.Equal(new[] { "3 1;5;0" }, Vrcholy());
+            Assert.Equal(new[] { "V3 True" }, Matica());
+            Assert.Equal(Matica(), NakreslenáMatica());
+        }
+
+        [Fact]
         public void LoadGraphWritesVerticesAndEachUndirectedEdgeOnce()
         {
             NakresliGraf();

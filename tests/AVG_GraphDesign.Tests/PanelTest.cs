@@ -14,10 +14,16 @@ namespace AVG_GraphDesign.Tests
     /// </summary>
     public abstract class PanelTest : IDisposable
     {
-        protected readonly AVG_GraphDesign_Model Model;
-        protected readonly FormMainControlClass Panel;
+        protected AVG_GraphDesign_Model Model;
+        protected FormMainControlClass Panel;
 
         protected PanelTest()
+        {
+            Spusti();
+        }
+
+        /// <summary>Starts the model and its panel as Main does.</summary>
+        protected void Spusti()
         {
             Model = new AVG_GraphDesign_Model();
             Model.Show();
