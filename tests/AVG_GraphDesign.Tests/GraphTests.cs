@@ -111,6 +111,22 @@ namespace AVG_GraphDesign.Tests
         }
 
         [Fact]
+        public void LoadGraphAfterDeletingAVertexOfAnOpenedGraphListsTheOthers()
+        {
+            NakresliGraf();
+            string graf = UložGraf();
+            OtvorGraf(graf);
+
+            Pole<DataView>("dataViewObjekty")[1].Delete();
+            Klik("buttonLoadGraph");
+
+            Assert.Equal("2\r\n1 100 700\r\n3 100 300\r\n", Pole<TextBox>("textBoxModelVrcholy").Text);
+            Assert.Equal("1\r\n0 400 3 3 1 1\r\n", Pole<TextBox>("textBoxModelHrany").Text);
+            Assert.Equal(new[] { "V1 False True", "V3 True False" }, Matica());
+            Directory.Delete(Path.GetDirectoryName(graf), true);
+        }
+
+        [Fact]
         public void DeletingVerticesReadFromObjektyXmlKeepsTheMatrixOfTheOthers()
         {
             string objekty = Path.Combine(Pole<string>("ThisApplicationPath"), "Objekty.xml");
