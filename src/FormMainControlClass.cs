@@ -2391,8 +2391,7 @@ namespace AVG_GraphDesign
             saveFileDialog1.Filter = "Xml files (*.xml)|*.xml";
             saveFileDialog1.InitialDirectory = ThisApplicationPath + @"\Grafy";
         
-            DialogResult DialogResult1 = saveFileDialog1.ShowDialog();
-            if (DialogResult1 == DialogResult.OK)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
             // Both files carry their schema, which buttonOpenGraph_Click reads back with
             // ReadSchema. The two must stay side by side under matching names.
@@ -2510,8 +2509,7 @@ namespace AVG_GraphDesign
         foreach (DataRow row1 in this.dataSetObjekty1.Tables[0].Rows )
         {
            // "1;0;0" ... najprv rozdel na 3 časti
-            string temp1 = row1["Z"].ToString();
-            coord = temp1.Split(';');
+            coord = row1["Z"].ToString().Split(';');
 
             // prepočet súradníc 
             vrX = Math.Round(double.Parse(coord[0]) * 100.0, 0); // orientácia súradnice x je v obidvoch prostrediach standardná
@@ -2577,7 +2575,7 @@ namespace AVG_GraphDesign
         }
         // The edge count is prepended only after the loop, once ip holds the number of lines
         // written. Indices within the lines start at 0.
-        textBoxModelHrany.Text = (ip).ToString() + "\r\n" + textBoxModelHrany.Text;
+        textBoxModelHrany.Text = ip.ToString() + "\r\n" + textBoxModelHrany.Text;
     }
 
     /// <summary>
@@ -2586,10 +2584,8 @@ namespace AVG_GraphDesign
     /// </summary>
     public int CountWeight(string VZ, string VK)
     {
-        string r = VZ;
-        string[] c = r.Split(';');
-        string q = VK;
-        string[] p = q.Split(';');
+        string[] c = VZ.Split(';');
+        string[] p = VK.Split(';');
 
         // teda x' = x.Double; y' = y.Double; z' = z.Double;
         double dbx2 = double.Parse(c[0]);
@@ -2605,8 +2601,7 @@ namespace AVG_GraphDesign
         double dd1 = 100 * Math.Sqrt((dbx2 - dbx3) * (dbx2 - dbx3) + (dby2 - dby3) * (dby2 - dby3) + (dbz2 - dbz3) * (dbz2 - dbz3));
 
         // a teraz vratim inttovsky vsledok
-        int aa = (int)dd1;
-        return aa;
+        return (int)dd1;
     }
 
     /// <summary>
@@ -2616,12 +2611,9 @@ namespace AVG_GraphDesign
     /// </summary>
     public int CountWeightMin(string VZ, string VK, string VP)
     {
-        string s = VZ;
-        string[] c = s.Split(';');
-        string q = VK;
-        string[] p = q.Split(';');
-        string o = VP;
-        string[] m = o.Split(';');
+        string[] c = VZ.Split(';');
+        string[] p = VK.Split(';');
+        string[] m = VP.Split(';');
 
         // teda x' = x.Double; y' = y.Double; z' = z.Double;
         double dbx2 = double.Parse(c[0]);
@@ -2645,8 +2637,7 @@ namespace AVG_GraphDesign
         double dd1 = 100 * Math.Sqrt((dbx2 - dbx3) * (dbx2 - dbx3) + (dby2 - dby3) * (dby2 - dby3) + (dbz2 - dbz3) * (dbz2 - dbz3));
 
         // a teraz vratim inttovsky vsledok
-        int aa = (int)dd1;
-        return aa;
+        return (int)dd1;
     }
 
     /// <summary>
@@ -2680,8 +2671,7 @@ namespace AVG_GraphDesign
         dtDT.Rows.Add(Pridaj);
 
         // Column 0 is "S". Sorting by V ascending puts the smallest distance first.
-        int wi = int.Parse(dtDT.Select("", ("V ASC"))[0][0].ToString());
-        return wi;
+        return int.Parse(dtDT.Select("", "V ASC")[0][0].ToString());
     }
 }
 }
